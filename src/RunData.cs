@@ -14,7 +14,7 @@ namespace PCRunLog
 		public string sDistanceUnits = "";
 		public string sShoeID = "";
 		public string sComments = "";
-		public string sCustom;
+		public string sCustom = "";
 		public int iIndex=0;
 		public string ssort = "";
 		public string sLaps = "";
@@ -30,12 +30,9 @@ namespace PCRunLog
 			//handle custom fields - sCustom ---
 	  string[] vCustom ;
 	  string delim="(#)";
-			// If sCustom was never assigned it is null, so this check passes and Split throws.
 			if (sCustom != "")
 			{
-				// Split treats "(#)" as three separate delimiter characters, so any of '(', '#' or
-				// ')' ends a field, and adjacent ones leave empty strings that are skipped below.
-				vCustom = sCustom.Split(delim.ToCharArray());
+				vCustom = sCustom.Split(new string[] {delim}, StringSplitOptions.None);
 				string sTemp="";
 				for(int i = 0;i < vCustom.Length;i++)
 				{
