@@ -24,6 +24,7 @@ namespace PCRunLog
             // GetValue returns null when DbPath is absent; the cast fails if the value is stored
             // as a non-string registry type.
             m_dbPath = rk != null ? (string) rk.GetValue("DbPath") : null;
+            if (rk != null) rk.Close();
             if (string.IsNullOrEmpty(m_dbPath))
             {
                 MessageBox.Show("There is no location for the database in the registry! Please reinstall the software or contact customer support", "Error Encountered", MessageBoxButtons.OK, MessageBoxIcon.Error);
