@@ -62,8 +62,7 @@ namespace PCRunLog
 			// same ssort.
 			if (ssort.ToLower() == "year")
 			{
-				int thisyear = theDateTime.Year;
-				return thisyear.CompareTo(r.theDateTime.Year);
+				return theDateTime.Year.CompareTo(r.theDateTime.Year);
 			}
 			if (ssort.ToLower() == "month")
 			{
